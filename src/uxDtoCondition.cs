@@ -30,7 +30,6 @@ namespace UxDto
         {
             if (obj == null) return false;
             if (this.GetType() != obj.GetType()) return false;
-            if (!base.Equals(obj)) return false;
 
             // ElementGuid is not among the compared fields, so the owning element does not affect
             // the result.

@@ -23,7 +23,6 @@ namespace UxDto
         {
             if (obj == null) return false;
             if (this.GetType() != obj.GetType()) return false;
-            if (!base.Equals(obj)) return false;
 
             var p = obj as uxDtoDependency;
             if (DependencyGuid != p.DependencyGuid) return false;

@@ -19,7 +19,6 @@ namespace UxDto
         {
             if (obj == null) return false;
             if (this.GetType() != obj.GetType()) return false;
-            if (!base.Equals(obj)) return false;
 
             var p = obj as uxDtoNVP;
 
