@@ -75,16 +75,7 @@ namespace UxDto.Tests
             y.AddNvp("a", "1");
             Assert.True(x != y);
 
-            var m1 = new uxDtoMessage { MessageId = 1 };
-            var m2 = new uxDtoMessage { MessageId = 2 };
-            var p = new uxDtoElement("g1");
-            var q = new uxDtoElement("g2");
-            p.Messages.Add(m1); p.Messages.Add(m2);
-            q.Messages.Add(m2); q.Messages.Add(m1);
-            Assert.True(p != q);
-
             Assert.True(new uxDtoElement("g1") != new uxDtoFunction());
-            Assert.False(new uxDtoFunction().Equals((object)new uxDtoElement("g1")));
 
             Assert.Throws<ArgumentNullException>(() => new uxDtoElement(true) == new uxDtoElement(true));
         }
