@@ -107,21 +107,21 @@ namespace UxDto
 
         public string GetNvpValue(string name)
         {
-            var x = GetNvp(name);
+            var nvp = GetNvp(name);
             // A missing pair yields an empty string, but a pair whose Value is null yields null.
-            return x == null ? "" : x.Value;
+            return nvp == null ? "" : nvp.Value;
         }
 
         public void AddNvp(string name, string value)
         {
-            var x = GetNvp(name);
-            if (x == null)
-                x = new uxDtoNVP { Name = name, ElementGuid = ElementGuid };
-            x.Value = value;
+            var nvp = GetNvp(name);
+            if (nvp == null)
+                nvp = new uxDtoNVP { Name = name, ElementGuid = ElementGuid };
+            nvp.Value = value;
             // Remove then Add leaves this pair last in NVPs. Because Equals compares NVPs in
             // order, setting the same values in a different order makes two elements unequal.
-            if (NVPs.Contains(x)) NVPs.Remove(x);
-            NVPs.Add(x);
+            if (NVPs.Contains(nvp)) NVPs.Remove(nvp);
+            NVPs.Add(nvp);
         }
 
         public override bool Equals(object obj)
